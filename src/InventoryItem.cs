@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class InventoryItem : MonoBehaviour
+{
+    public int id;
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Item2d
+{
+    public GameObject obj;
+    public Image sprite;
+    public Item item;
+}
