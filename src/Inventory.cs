@@ -9,7 +9,7 @@ public class Inventory : MonoBehaviour
     
     List<Item2d> itemsSlots = new List<Item2d>();
     bool open;
-    int curretFreeSlot;
+    int currentFreeSlot;
     int totalItems;
 
     bool[] freeslots;
@@ -91,14 +91,14 @@ public class Inventory : MonoBehaviour
     {
         if(totalItems < itemsSlots.Count)
         {
-            itemsSlots[curretFreeSlot].item = item;
-            itemsSlots[curretFreeSlot].sprite.sprite = item.sprite;
-            itemsSlots[curretFreeSlot].obj.SetActive(true);
+            itemsSlots[currentFreeSlot].item = item;
+            itemsSlots[currentFreeSlot].sprite.sprite = item.sprite;
+            itemsSlots[currentFreeSlot].obj.SetActive(true);
             // The slot stores its own index so hover and use callbacks can find it again.
-            itemsSlots[curretFreeSlot].obj.GetComponent<InventoryItem>().id = curretFreeSlot;
+            itemsSlots[currentFreeSlot].obj.GetComponent<InventoryItem>().id = currentFreeSlot;
 
             totalItems++;
-            freeslots[curretFreeSlot] = false;
+            freeslots[currentFreeSlot] = false;
 
             // Point at the lowest free slot. When every slot is taken the index stays on this
             // filled slot, and the count check above stops it being overwritten.
@@ -106,7 +106,7 @@ public class Inventory : MonoBehaviour
             {
                 if(freeslots[i])
                 {
-                    curretFreeSlot = i;
+                    currentFreeSlot = i;
                     break;
                 }
             }
@@ -127,7 +127,7 @@ public class Inventory : MonoBehaviour
         {
             if (freeslots[j])
             {
-                curretFreeSlot = j;
+                currentFreeSlot = j;
                 break;
             }
         }
