@@ -34,20 +34,20 @@ public class Inventory : MonoBehaviour
     {
         inventory3dPos = inv3dObj.position;
         
-        int xp = 0;
-        int yp = 0;
+        int row = 0;
+        int column = 0;
         for (int i = 0; i < 22; i++)
         {
             GameObject obj = Instantiate(item2dPrefab, Vector3.zero, Quaternion.identity);
             obj.transform.parent = item2dPrefab.transform.parent;
-            obj.transform.localPosition = new Vector3(item2dPrefab.transform.localPosition.x + (yp * 40), item2dPrefab.transform.localPosition.y - (xp * 60), 0);
-            yp++;
+            obj.transform.localPosition = new Vector3(item2dPrefab.transform.localPosition.x + (column * 40), item2dPrefab.transform.localPosition.y - (row * 60), 0);
+            column++;
             // After slot 10 the first row is full, so slots 0-10 make row one and 11-21 row two.
             // For example, slot 13 sits 80 right of and 60 below the prefab.
             if(i == 10)
             {
-                yp = 0;
-                xp = 1;
+                column = 0;
+                row = 1;
             }
             itemsSlots.Add(new Item2d() { obj = obj, sprite = obj.GetComponent<Image>() });
         }
